@@ -29,5 +29,5 @@ namespace DataReader
     /// </summary>
     public enum PeakEnum { Max = 0, Min = 1 }
     public enum RangeModeEnum { Auto, Manual }
-    public enum TempModeEnum { Celcius = 0, Fahrenheit = 1 }
+    public enum TempModeEnum { Celsius = 0, Fahrenheit = 1 }
 }

@@ -6,8 +6,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGauge;
-using Infragistics.Win.UltraWinMaskedEdit;
-using Infragistics.Win.UltraWinTabControl;
 using Utils;
 
 namespace Gauges

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Infragistics.Win.Editors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGauge;
-using Infragistics.Win.UltraWinMaskedEdit;
-using Infragistics.Win.UltraWinTabControl;
 using CommonControls;
 
 namespace Gauges

@@ -1,5 +1,5 @@
 using Utils;
-using Utils.Enums;
+using static Utils.Enums;
 
 namespace Gauges
 {

@@ -295,7 +295,7 @@ namespace Gauges
             this.numMinorTicks.BeginInit();
             this.numMajorTicks.BeginInit();
             this.numTickFreq.BeginInit();
-            this.errorProvider1.BeginInit();
+            ((ISupportInitialize) this.errorProvider1).BeginInit();
             base.SuspendLayout();
             this.groupBox1.Controls.Add(this.txtSymbol);
             this.groupBox1.Controls.Add(this.label11);
@@ -577,7 +577,7 @@ namespace Gauges
             this.numMinorTicks.EndInit();
             this.numMajorTicks.EndInit();
             this.numTickFreq.EndInit();
-            this.errorProvider1.EndInit();
+            ((ISupportInitialize) this.errorProvider1).EndInit();
             base.ResumeLayout(false);
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinChart;
 
-using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources.Appearance;
 using System.Collections;
 using Utils;
@@ -37,6 +36,11 @@ namespace Gauges
 
         protected override void GaugeValue(string DisplayValue)
         {
+            // Only a reading becomes a point: NO DATA and DIV ZERO do not parse, as in the analog
+            // gauge.
+            double num;
+            if (!double.TryParse(DisplayValue, out num))
+                return;
             AddData();
             NumericSeries em = this.uc1.Series[0] as NumericSeries;
             // Rebinding after each added row makes the chart show the new point.

@@ -167,6 +167,9 @@ namespace Meters {
 			this.Name = Name;
 			_meter = DataReader.Reader.GetMeter(Model, ComPort, Baud);
 			_meter.SetName(Name);
+			// The device reader shares this key, by which a saved layout finds a virtual meter's
+			// window, as UpdateKey keeps them in step.
+			_meter.Key = Key;
 		}
 		/// <summary>
 		/// Destructor
@@ -196,7 +199,7 @@ namespace Meters {
 
 		public int SampleDelay { get; set; }
 		
-		DataReader.ModeEnum _lastMode = DataReader.ModeEnum.None;
+		DataReader.ModeEnum _lastMode = DataReader.ModeEnum.NA;
 		DataReader.FreqModeEnum _lastFreqMode = new DataReader.FreqModeEnum();
 		DataReader.LevelEnum _lastLevel = new DataReader.LevelEnum();
 		DataReader.PeakEnum _lastPeak = new DataReader.PeakEnum();
@@ -266,9 +269,9 @@ namespace Meters {
 		public string GetFormattedValue(double value) {
             // Overload and Underload are checked from the live device level, not from the value
             // passed in.
-            if (_meter.Level == DataReader.LevelEnum.Overload)
+            if (_meter.Level == DataReader.LevelEnum.OL)
                 return "Overload";
-            if (_meter.Level == DataReader.LevelEnum.Underload)
+            if (_meter.Level == DataReader.LevelEnum.UL)
                 return "Underload";
             // The multiplier scales the value into a readable range, and the unit prefix comes
             // from its inverse. For example, 0.0047 with a multiplier of 1000 shows as 4.70 with
@@ -299,17 +302,17 @@ namespace Meters {
 
 		public double? GetValue(Utils.Enums.ValueTypeEnum valueType) {
 			switch (valueType) {
-				case Utils.Enums.ValueTypeEnum.Delta:
+				case Utils.Enums.ValueTypeEnum.DELTA:
 					return Delta;
-				case Utils.Enums.ValueTypeEnum.Minimum:
+				case Utils.Enums.ValueTypeEnum.MIN:
 					return Min;
-				case Utils.Enums.ValueTypeEnum.Smoothed:
+				case Utils.Enums.ValueTypeEnum.SMOOTHED:
 					return Smoothed;
-				case Utils.Enums.ValueTypeEnum.Average:
+				case Utils.Enums.ValueTypeEnum.AVERAGE:
 					return Average;
-				case Utils.Enums.ValueTypeEnum.Value:
+				case Utils.Enums.ValueTypeEnum.INSTANTANEOUS:
 					return Value;
-				case Utils.Enums.ValueTypeEnum.Maximum:
+				case Utils.Enums.ValueTypeEnum.MAX:
 					return Max;
                 default:
                     return null;
@@ -329,33 +332,38 @@ namespace Meters {
 		private void _meter_OnUpdateReceived(object sender) {
 			var meter = (DataReader.IDMM) sender;
 			// A change of mode clears all statistics so a voltage reading never mixes with a
-			// current or resistance one. The first reading, with _lastMode still None, does not
+			// current or resistance one. The first reading, with _lastMode still NA, does not
 			// count as a change.
-			if (_lastMode != DataReader.ModeEnum.None & meter.Mode != _lastMode) {
+			if (_lastMode != DataReader.ModeEnum.NA & meter.Mode != _lastMode) {
 				ResetValues();
 				if (OnModeChangeEvent != null) OnModeChangeEvent(this);
 			}
-			// While the meter is on hold, Value and Delta are left as they were, but the held
-			// value still goes into Min, Max, Average and the smoothing window on each update.
-			if (!meter.IsHold) {
-				// Delta is the old value minus the new one, so a rise from 2.0 to 3.5 gives -1.5.
-				// It must be taken before Value is overwritten.
-				Delta = Value - meter.Value;
-				Value = meter.Value;
+			// With IgnoreOverload (IgnoreUnderload) set, an OL (UL) reading leaves the buffered values
+			// as they were; GetFormattedValue still shows it from the live level.
+			var ignored = (IgnoreOverload && meter.Level == DataReader.LevelEnum.OL) || (IgnoreUnderload && meter.Level == DataReader.LevelEnum.UL);
+			if (!ignored) {
+				// While the meter is on hold, Value and Delta are left as they were, but the held
+				// value still goes into Min, Max, Average and the smoothing window on each update.
+				if (!meter.IsHold) {
+					// Delta is the old value minus the new one, so a rise from 2.0 to 3.5 gives -1.5.
+					// It must be taken before Value is overwritten.
+					Delta = Value - meter.Value;
+					Value = meter.Value;
+				}
+				if (Max == null || Value > Max) Max = Value;
+				if (Min == null || Value < Min) Min = Value;
+				// Incremental mean with no stored history: after 3 samples averaging 2.0, a new 6.0
+				// gives (3*2.0 + 6.0) / 4 = 3.0.
+				if (_sampleCount == 0)
+					Average = Value;
+				else
+					Average = ((_sampleCount * Average) + Value) / (_sampleCount + 1);
+				_sampleCount += 1;
+				// The window is first-in first-out and capped at SmoothSamples. With 3 samples of 1,
+				// 2, 3, a new 7 drops the 1 and Smoothed becomes 4.
+				if (_samples.Count >= _smoothSamples) _samples.RemoveAt(0);
+				_samples.Add(Value);
 			}
-			if (Max == null || Value > Max) Max = Value;
-			if (Min == null || Value < Min) Min = Value;
-			// Incremental mean with no stored history: after 3 samples averaging 2.0, a new 6.0
-			// gives (3*2.0 + 6.0) / 4 = 3.0.
-			if (_sampleCount == 0)
-				Average = Value;
-			else
-				Average = ((_sampleCount * Average) + Value) / (_sampleCount + 1);
-			_sampleCount += 1;
-			// The window is first-in first-out and capped at SmoothSamples. With 3 samples of 1,
-			// 2, 3, a new 7 drops the 1 and Smoothed becomes 4.
-			if (_samples.Count >= _smoothSamples) _samples.RemoveAt(0);
-			_samples.Add(Value);
 			// These are stored after the mode check above, so the next update compares against
 			// this reading's mode.
 			_lastFreqMode = meter.FreqMode;

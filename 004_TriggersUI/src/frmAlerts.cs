@@ -80,8 +80,8 @@ namespace TriggersUI
 							Global.Instance.AddLog(String.Format("{0} Trigger Tripped", trigger.Name));
 							break;
 						}
-					case TriggerAlert.ModeEnum.MESSAGE:
-					case TriggerAlert.ModeEnum.IMAGE:
+					case TriggerAlert.ModeEnum.VISUAL:
+					case TriggerAlert.ModeEnum.AUDIO_VISUAL:
 						{
 							// An alert already on screen keeps its panel, which gets the new
 							// details.

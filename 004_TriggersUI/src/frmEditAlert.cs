@@ -92,14 +92,14 @@ namespace TriggersUI
                 return;
             switch ((TriggerAlert.ModeEnum)cboNotifyType.SelectedItem)
             {
-                case TriggerAlert.ModeEnum.MessageBox:
+                case TriggerAlert.ModeEnum.LOG:
                     break;
 
-                case TriggerAlert.ModeEnum.OutLookEmail:
+                case TriggerAlert.ModeEnum.VISUAL:
                     lblAlertColor.Visible = true;
                     ucColorPicker.Visible = true;
                     break;
-                case TriggerAlert.ModeEnum.Sound:
+                case TriggerAlert.ModeEnum.AUDIO_VISUAL:
                     lblAlertColor.Visible = true;
                     ucColorPicker.Visible = true;
                     cboSoundFiles.Visible = true;
@@ -165,7 +165,7 @@ namespace TriggersUI
             TriggerAlert.SoundFile = "";
             TriggerAlert.Loop = false;
             TriggerAlert.Changed = true;
-            if (TriggerAlert.Mode == TriggerAlert.ModeEnum.Sound)
+            if (TriggerAlert.Mode == TriggerAlert.ModeEnum.AUDIO_VISUAL)
             {
                 TriggerAlert.SoundFile = (string)cboSoundFiles.SelectedItem;
                 TriggerAlert.Loop = chkLoop.Checked;
@@ -195,7 +195,7 @@ namespace TriggersUI
         {
             // Validating runs on this combo even when it is hidden, so the check applies only in
             // Sound mode; a null notify type would throw on this cast.
-            if ((TriggerAlert.ModeEnum)cboNotifyType.SelectedItem == TriggerAlert.ModeEnum.Sound &&
+            if ((TriggerAlert.ModeEnum)cboNotifyType.SelectedItem == TriggerAlert.ModeEnum.AUDIO_VISUAL &&
                 cboSoundFiles.SelectedItem == null)
             {
                 errorProvider1.SetError(cboSoundFiles, "Select a Sound File");

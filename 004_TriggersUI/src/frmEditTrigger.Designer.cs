@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace TriggersUI
 {
-	partial class frmEditTrigger
+	partial class frmEditTrigger : System.Windows.Forms.Form
 	{
 		public enum ModeEnum
 		{

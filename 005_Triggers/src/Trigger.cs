@@ -113,6 +113,9 @@ namespace Triggers
         /// </summary>
         public void CheckTriggers(Meter m)
         {
+            // A disabled trigger neither trips nor raises alerts.
+            if (!Enabled)
+                return;
             var triggered = false;
             // Cleared first, so the message only lists conditions that held on this reading.
             TriggerMessage = string.Empty;

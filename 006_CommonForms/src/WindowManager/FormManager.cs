@@ -214,10 +214,10 @@ namespace WindowManager
                             vm.VirtualMeter.Mode = (ModeEnum)System.Enum.Parse(typeof(ModeEnum),  XmlUtils.GetAttribute(n, "Mode"));
                             vm.TrackValue = int.Parse(XmlUtils.GetAttribute(n, "TrackValue"));
                             vm.VirtualMeter.IsRandom = bool.Parse(XmlUtils.GetAttribute(n, "IsRandom"));
-                            // FreqMode and VoltageType fall back to HZ_60 and Rail_to_Rail, so
+                            // FreqMode and VoltageType fall back to the meter's current values, so
                             // entries lacking these attributes still load.
-                            vm.VirtualMeter.FreqMode =  (FreqModeEnum) System.Enum.Parse(typeof(FreqModeEnum),  XmlUtils.GetAttribute(n, "FreqMode", FreqModeEnum.HZ_60.ToString()));
-                            vm.VirtualMeter.VoltageType = (VoltageTypeEnum)System.Enum.Parse(typeof(VoltageTypeEnum), XmlUtils.GetAttribute(n, "VoltageType", VoltageTypeEnum.Rail_to_Rail.ToString()));
+                            vm.VirtualMeter.FreqMode =  (FreqModeEnum) System.Enum.Parse(typeof(FreqModeEnum),  XmlUtils.GetAttribute(n, "FreqMode", vm.VirtualMeter.FreqMode.ToString()));
+                            vm.VirtualMeter.VoltageType = (VoltageTypeEnum)System.Enum.Parse(typeof(VoltageTypeEnum), XmlUtils.GetAttribute(n, "VoltageType", vm.VirtualMeter.VoltageType.ToString()));
                             vm.UpdateControls();
                         }
                     }
@@ -257,7 +257,7 @@ namespace WindowManager
                     g.Settings.ShowMax = bool.Parse(XmlUtils.GetAttribute(n, "ShowMax", "false"));
                     g.Settings.ShowMin = bool.Parse(XmlUtils.GetAttribute(n, "ShowMin", "false"));
                     g.Settings.Symbol = XmlUtils.GetAttribute(n, "Symbol");                    
-                    g.Settings.TickFrequency = int.Parse(XmlUtils.GetAttribute(n, "TickFrequency", "1"));     
+                    g.Settings.TickFrequency = double.Parse(XmlUtils.GetAttribute(n, "TickFrequency", "1"));     
                     // Reload is called once, after every setting is assigned and before the gauge
                     // is parented and shown.
                     g.Reload();

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Linq;
+using Meters;
+using Triggers;
+using Utils;
+using Xunit;
+using static MeterMonitor.Tests.MeterTests;
+
+namespace MeterMonitor.Tests
+{
+    public class TriggerTests
+    {
+        private static TriggerCondition Condition(Meter m, TriggerCondition.ModeEnum mode, double value = 0, double min = 0, double max = 0,
+            TriggerCondition.DeltaModeEnum delta = TriggerCondition.DeltaModeEnum.VALUE)
+        {
+            return new TriggerCondition { MeterKey = m.Key, ValueType = Enums.ValueTypeEnum.INSTANTANEOUS, Mode = mode, Value = value, Min = min, Max = max, DeltaMode = delta };
+        }
+
+        [Fact]
+        public void TriggerTripsAndResetsOnlyWhileEnabled()
+        {
+            UiThread.Run(() =>
+            {
+                var events = new List<string>();
+                TriggerManager.TriggerTrip trip = (s, t) => events.Add("trip " + t.TriggerMessage.Trim());
+                TriggerManager.TriggerReset reset = (s, t) => events.Add("reset");
+                var m = new Meter("Virtual", "", 0, "trig");
+                var trigger = new Trigger { Name = "hot", Enabled = true };
+                trigger.AddCondition(Condition(m, TriggerCondition.ModeEnum.GREATER, 3));
+                MeterManager.Add(m);
+                TriggerManager.Init();
+                TriggerManager.Add(trigger);
+                TriggerManager.OnTriggerTrip += trip;
+                TriggerManager.OnTriggerReset += reset;
+                try
+                {
+                    var seen = Feed(m, new[] { Reading(1), Reading(5), Reading(2) }, x => events.LastOrDefault());
+                    Assert.Equal(new[] { "reset", "trip trig Value is greater than 3", "reset" }, seen);
+
+                    trigger.Enabled = false;
+                    events.Clear();
+                    Feed(m, new[] { Reading(5), Reading(6) }, x => 0);
+                    Assert.Empty(events);
+                }
+                finally
+                {
+                    TriggerManager.OnTriggerTrip -= trip;
+                    TriggerManager.OnTriggerReset -= reset;
+                    TriggerManager.Delete(trigger);
+                    MeterManager.Delete(m.Key);
+                    m.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void ConditionsCompareWithThePreviousReading()
+        {
+            UiThread.Run(() =>
+            {
+                using (var m = new Meter("Virtual", "", 0, "rules"))
+                {
+                    var conditions = new[]
+                    {
+                        Condition(m, TriggerCondition.ModeEnum.RISING),
+                        Condition(m, TriggerCondition.ModeEnum.FALLING),
+                        Condition(m, TriggerCondition.ModeEnum.DELTA, 3),
+                        Condition(m, TriggerCondition.ModeEnum.DELTA, 2, delta: TriggerCondition.DeltaModeEnum.PERCENT),
+                        Condition(m, TriggerCondition.ModeEnum.IN_RANGE, min: 2, max: 5),
+                        Condition(m, TriggerCondition.ModeEnum.OUT_RANGE, min: 2, max: 5),
+                    };
+                    var seen = Feed(m, new[] { Reading(2), Reading(5), Reading(1) },
+                        x => string.Concat(conditions.Select(c => c.IsTriggered(x).Value ? "1" : "0")));
+
+                    Assert.Equal(new[] { "100011", "100111", "011001" }, seen);
+                    Assert.Null(conditions[0].IsTriggered(null));
+                }
+            });
+        }
+    }
+}
