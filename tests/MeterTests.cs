@@ -95,5 +95,64 @@ namespace MeterMonitor.Tests
                 }
             });
         }
+            [Fact]
+        public void VirtualWindowSetsModeRangeAndSliderOrRandomValues()
+        {
+            UiThread.Run(() =>
+            {
+                using (var m = new Meter("Virtual", "", 0, "window"))
+                {
+                    var frm = Application.OpenForms.OfType<frmVirtual>().Last(f => f.VirtualMeter.Name == "window");
+                    Control Find(string name) => frm.Controls.Find(name, true)[0];
+                    ((CommonControls.ValueTextBox)Find("txtMin")).Value = 10;
+                    ((CommonControls.ValueTextBox)Find("txtMax")).Value = 20;
+                    frm.TrackValue = 25;
+                    ((ComboBox)Find("cboMode")).SelectedItem = ModeEnum.Frequency;
+                    ((ComboBox)Find("cboOption")).SelectedItem = FreqModeEnum.Frequency;
+
+                    var seen = Feed(m, new Action<Virtual>[] { vm => { } }, x => x.Value);
+                    Assert.Equal(12.5, seen[0], 9);
+                    Assert.Equal(ModeEnum.Frequency, m.Mode);
+                    Assert.Equal(FreqModeEnum.Frequency, m.FreqMode);
+                    Assert.True(UiThread.WaitFor(() => Find("lblValue").Text == "12.50 Hz"));
+
+                    ((CheckBox)Find("chkRandomize")).Checked = true;
+                    seen = Feed(m, new Action<Virtual>[] { vm => { }, vm => { }, vm => { } }, x => x.Value);
+                    Assert.All(seen, v => Assert.InRange(v, 10, 20));
+                    Assert.True(seen.Distinct().Count() > 1);
+                }
+            });
+        }
+
+        [Fact]
+        public void ManagerStartsStopsAndDeletesMeters()
+        {
+            UiThread.Run(() =>
+            {
+                var a = new Meter("Virtual", "", 0, "a");
+                var b = new Meter("Virtual", "", 0, "b");
+                MeterManager.Add(a);
+                MeterManager.Add(b);
+                try
+                {
+                    Assert.True(MeterManager.Changed);
+                    Assert.Throws<ApplicationException>(() => MeterManager.Add(a));
+                    MeterManager.Enabled = true;
+                    Assert.True(a.IsRunning && b.IsRunning);
+                    MeterManager.Delete(a.Key);
+                    Assert.False(a.IsRunning);
+                    Assert.Null(MeterManager.Get(a.Key));
+                    MeterManager.Enabled = false;
+                    Assert.False(b.IsRunning);
+                }
+                finally
+                {
+                    MeterManager.Enabled = false;
+                    if (MeterManager.Get(b.Key) != null) MeterManager.Delete(b.Key);
+                    a.Dispose();
+                    b.Dispose();
+                }
+            });
+        }
     }
 }

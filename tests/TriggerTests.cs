@@ -77,5 +77,30 @@ namespace MeterMonitor.Tests
                 }
             });
         }
+            [Fact]
+        public void EditAlertWritesTheChosenMode()
+        {
+            UiThread.Run(() =>
+            {
+                using (var dlg = new TriggersUI.frmEditAlert { Mode = TriggersUI.frmEditAlert.ModeEnum.ADD })
+                {
+                    dlg.Show();
+                    System.Windows.Forms.Control Find(string name) => dlg.Controls.Find(name, true)[0];
+                    ((System.Windows.Forms.ComboBox)Find("cboNotifyType")).SelectedItem = TriggerAlert.ModeEnum.AUDIO_VISUAL;
+                    ((System.Windows.Forms.ComboBox)Find("cboSoundFiles")).SelectedItem = "alert.wav";
+                    ((System.Windows.Forms.CheckBox)Find("chkLoop")).Checked = true;
+                    Find("txtCustomMessage").Text = "too hot";
+                    Assert.True(Find("chkLoop").Visible);
+                    ((System.Windows.Forms.Button)Find("btnAccept")).PerformClick();
+
+                    var alert = dlg.TriggerAlert;
+                    Assert.Equal(TriggerAlert.ModeEnum.AUDIO_VISUAL, alert.Mode);
+                    Assert.Equal("alert.wav", alert.SoundFile);
+                    Assert.True(alert.Loop);
+                    Assert.Equal("too hot", alert.CustomMessage);
+                    Assert.Equal(System.Drawing.Color.Red.ToArgb(), alert.AlertColor.ToArgb());
+                }
+            });
+        }
     }
 }

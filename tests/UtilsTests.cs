@@ -73,5 +73,28 @@ namespace MeterMonitor.Tests
                 }
             });
         }
+            [Fact]
+        public void ApplicationLogShowsNewestFirstCopiesAndClears()
+        {
+            UiThread.Run(() =>
+            {
+                WindowManager.FormManager.ShowAppLog();
+                var log = Application.OpenForms.OfType<frmAppLog>().Single();
+                var lst = (ListBox)log.Controls.Find("lstLog", true)[0];
+                lst.Items.Clear();
+                Global.Instance.AddLog("first");
+                Global.Instance.AddLog("second");
+
+                Assert.EndsWith(" : second", (string)lst.Items[0]);
+                Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d : first$", (string)lst.Items[1]);
+                lst.SelectedIndex = 1;
+                Assert.Equal((string)lst.Items[1], Clipboard.GetText());
+                ((Button)log.Controls.Find("btnClear", true)[0]).PerformClick();
+                Assert.Empty(lst.Items);
+                log.Close();
+                Assert.False(log.Visible);
+                Assert.False(log.IsDisposed);
+            });
+        }
     }
 }
