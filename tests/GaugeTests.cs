@@ -37,6 +37,12 @@ namespace MeterMonitor.Tests
                 var g = GaugeManager.GetGauge(GaugeTypeEnum.ANALOG);
                 try
                 {
+                    // A new gauge's options start on the first meter.
+                    var fgo = new frmGaugeOptions { Settings = new GaugeSettings() };
+                    fgo.Show();
+                    ((Button)fgo.Controls.Find("btnAccept", true)[0]).PerformClick();
+                    Assert.Equal(MeterManager.List()[0].Key, fgo.Settings.Meter1Key);
+
                     g.Settings = new GaugeSettings { Meter1Key = m.Key, AutoRange = true, ShowMin = true, ShowMax = true };
                     g.Reload();
                     g.Show();

@@ -238,8 +238,8 @@ namespace Gauges
                 this.cboFunction.SelectedItem = this.Settings.CombineFunction;
                 this.cboM1Value.SelectedItem = this.Settings.Meter1ValueType;
                 this.cboM2Value.SelectedItem = this.Settings.Meter2ValueType;
-                this.cboMeter1.SelectedValue = this.Settings.Meter1Key ?? this.cboMeter1.Items[0];
-                this.cboMeter2.SelectedValue = this.Settings.Meter2Key ?? this.cboMeter2.Items[0];
+                this.cboMeter1.SelectedValue = this.Settings.Meter1Key ?? ((Meters.Meter) this.cboMeter1.Items[0]).Key;
+                this.cboMeter2.SelectedValue = this.Settings.Meter2Key ?? ((Meters.Meter) this.cboMeter2.Items[0]).Key;
             }
             // This runs even when Settings is null, so the digital flag still disables the
             // settings group.
