@@ -280,6 +280,16 @@ namespace Triggers
         {
             return string.Empty;
         }
+
+        /// <summary>
+        /// Clears the changed flag of the trigger and of each of its conditions and alerts.
+        /// </summary>
+        public void ResetChanged()
+        {
+            foreach (var item in Conditions) item.Changed = false;
+            foreach (var item in Alerts) item.Changed = false;
+            _Changed = false;
+        }
         #endregion
 
         #region Main Logic

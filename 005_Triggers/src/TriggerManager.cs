@@ -171,6 +171,8 @@ namespace Triggers
 
         public static void ResetChanged()
         {
+            foreach (Trigger t in _triggers) t.ResetChanged();
+            _Changed = false;
         }
     }
 }
