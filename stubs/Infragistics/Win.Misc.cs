@@ -46,11 +46,7 @@ namespace Infragistics.Win.Misc
             get { return _appearance; }
             set
             {
-                if (_appearance != null)
-                    _appearance.Changed -= Appearance_Changed;
                 _appearance = value;
-                if (_appearance != null)
-                    _appearance.Changed += Appearance_Changed;
                 ShowImage();
             }
         }
@@ -66,11 +62,6 @@ namespace Infragistics.Win.Misc
                 _imageSize = value;
                 ShowImage();
             }
-        }
-
-        private void Appearance_Changed(object sender, EventArgs e)
-        {
-            ShowImage();
         }
 
         private void ShowImage()

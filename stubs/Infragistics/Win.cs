@@ -1,8 +1,6 @@
 // Stand-in for the commercial WinForms control suite's shared types (namespace Infragistics.Win)
 // used by the forms. Appearance keeps the image that UltraButton shows; the enums hold only the
 // members the forms use.
-using System;
-
 namespace Infragistics.Win
 {
     /// <summary>
@@ -10,22 +8,7 @@ namespace Infragistics.Win
     /// </summary>
     public class Appearance
     {
-        private object _image;
-
-        /// <summary>
-        /// Raised when Image changes, so the control holding this appearance can show the new one.
-        /// </summary>
-        internal event EventHandler Changed;
-
-        public object Image
-        {
-            get { return _image; }
-            set
-            {
-                _image = value;
-                Changed?.Invoke(this, EventArgs.Empty);
-            }
-        }
+        public object Image { get; set; }
     }
 
     /// <summary>
