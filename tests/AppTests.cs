@@ -65,6 +65,7 @@ namespace MeterMonitor.Tests
                     Meter meter = MeterManager.List().Single();
                     var vm = main.MdiChildren.OfType<frmVirtual>().Single();
                     vm.VirtualMeter.Mode = ModeEnum.Current;
+                    vm.VirtualMeter.VoltageType = VoltageTypeEnum.DC;
                     vm.VirtualMeter.Min = 1;
                     vm.VirtualMeter.Max = 5;
                     vm.UpdateControls();
@@ -107,6 +108,7 @@ namespace MeterMonitor.Tests
                     Assert.Equal(4, gauge.Settings.MaxValue);
                     var vm2 = main2.MdiChildren.OfType<frmVirtual>().Single();
                     Assert.Equal(ModeEnum.Current, vm2.VirtualMeter.Mode);
+                    Assert.Equal(VoltageTypeEnum.DC, vm2.VirtualMeter.VoltageType);
                     Assert.Equal(new[] { 1.0, 5.0 }, new[] { vm2.VirtualMeter.Min, vm2.VirtualMeter.Max });
                     Assert.False(MeterManager.Changed || TriggerManager.Changed);
                 }

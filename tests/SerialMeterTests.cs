@@ -152,6 +152,15 @@ namespace MeterMonitor.Tests
         }
 
         [Fact]
+        public void RangeMode_IsAutoWhileTheAutoBitIsSet()
+        {
+            _meter.Read("012345;000:0");
+            Assert.Equal(RangeModeEnum.Auto, _meter.Reader.RangeMode);
+            _meter.Read("012345;00080");
+            Assert.Equal(RangeModeEnum.Manual, _meter.Reader.RangeMode);
+        }
+
+        [Fact]
         public void Temperature_WithoutCelsiusBit_IsInFahrenheit()
         {
             _meter.Read("000025400000");
@@ -186,6 +195,16 @@ namespace MeterMonitor.Tests
                     }
                 });
                 var reader = new ES51922(line.Port, 19200);
+                if (!framesComing)
+                {
+                    // A line kept from an earlier session does not count.
+                    var read = new ManualResetEventSlim();
+                    reader.OnUpdateReceived += s => read.Set();
+                    reader.Open();
+                    line.Send("012345;00080");
+                    Assert.True(read.Wait(5000));
+                    reader.Close();
+                }
                 Assert.Equal(framesComing, reader.Test());
                 stop.Cancel();
                 sender.Wait();

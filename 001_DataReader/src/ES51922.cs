@@ -284,11 +284,12 @@ namespace DataReader
 
         /// <summary>
         /// Opens the port, then polls Buffer every 100 ms for up to 4 s. Returns true as soon as
-        /// any line is stored. Exceptions are swallowed and count as false, and the port is closed
-        /// on every path.
+        /// any line is stored; a line kept from before is cleared first. Exceptions are swallowed
+        /// and count as false, and the port is closed on every path.
         /// </summary>
         public bool Test()
         {
+            Buffer = string.Empty;
             try
             {
                 _OpenPort();
@@ -430,8 +431,9 @@ namespace DataReader
                 }
                 catch(Exception error)
                 {
-                    if (_ev2 != null)
-                        _ev2(this, error.Message);
+                    ErrorEvent ev2 = _ev2;
+                    if (ev2 != null)
+                        ev2(this, error.Message);
                 }
             }
             while (_isRunning);
@@ -475,7 +477,7 @@ namespace DataReader
             else if ((Chars[10] & (Byte)0x04) != 0)
                 VoltageType = VoltageTypeEnum.AC;
 
-            RangeMode = ((Chars[10] & (Byte)0x2) != 0) ? RangeModeEnum.Manual : RangeModeEnum.Auto;
+            RangeMode = ((Chars[10] & (Byte)0x2) != 0) ? RangeModeEnum.Auto : RangeModeEnum.Manual;
 
             // Overload in byte 7 takes precedence over the underload bit in byte 9.
             if ((Chars[7] & (Byte)0x01) != 0)

@@ -135,18 +135,20 @@ namespace DataReader
             txtMin.Value = VirtualMeter.Min;
 
             // The mode is set before the option, because a mode change rebinds the option list and
-            // resets its selection.
+            // resets its selection, and the meter's option with it: the option is kept first.
+            var freqMode = VirtualMeter.FreqMode;
+            var voltageType = VirtualMeter.VoltageType;
             cboMode.SelectedItem = VirtualMeter.Mode;
 
             switch (VirtualMeter.Mode)
             {
                 case ModeEnum.Frequency:
-                    cboOption.SelectedItem = VirtualMeter.FreqMode;
+                    cboOption.SelectedItem = freqMode;
                     break;
 
                 case ModeEnum.Voltage:
                 case ModeEnum.Current:
-                    cboOption.SelectedItem = VirtualMeter.VoltageType;
+                    cboOption.SelectedItem = voltageType;
                     break;
             }
 
