@@ -78,6 +78,12 @@ namespace MeterMonitor.Tests
                 try
                 {
                     g.Show();
+                    // A new graph bound to a running meter draws its first reading before any reset.
+                    m1.Start();
+                    g.Settings = new GaugeSettings { Meter1Key = m1.Key };
+                    Feed(m1, new[] { Reading(1) }, x => 0);
+                    Assert.Single(((NumericSeries)((UltraChart)g.Controls.Find("uc1", true)[0]).Series[0]).Points);
+
                     var fgo = new frmGaugeOptions
                     {
                         Settings = new GaugeSettings { Meter1Key = m1.Key, Meter2Key = m2.Key, CombineMeters = true, CombineFunction = FunctionEnum.SUBTRACT, Symbol = "V", TickFrequency = 0.5 },
@@ -87,6 +93,7 @@ namespace MeterMonitor.Tests
                     ((Button)fgo.Controls.Find("btnAccept", true)[0]).PerformClick();
                     Assert.Equal(DialogResult.OK, fgo.DialogResult);
                     Assert.Equal(m2.Key, fgo.Settings.Meter2Key);
+                    Assert.Equal(new[] { m1.Key, m2.Key }, new[] { fgo.Meter1Key, fgo.Meter2Key });
                     Assert.Equal(0.5, fgo.Settings.TickFrequency);
                     g.Settings = fgo.Settings;
                     g.Reload();
@@ -101,6 +108,17 @@ namespace MeterMonitor.Tests
                     Assert.Equal(new double[] { 3 }, series.Points.Select(p => p.Value));
                     Assert.Equal("V", series.Label);
                     Assert.Equal(3, g.Value);
+
+                    // Meter 2 cleared in the options, then chosen again, drives the graph again.
+                    var combined = g.Settings;
+                    g.Settings = new GaugeSettings { Meter1Key = m1.Key };
+                    g.Reload();
+                    Assert.Equal("GRAPH left INSTANTANEOUS", g.Text);
+                    g.Settings = combined;
+                    g.Reload();
+                    Feed(m2, new[] { Reading(1) }, x => 0);
+                    Feed(m1, new[] { Reading(5) }, x => 0);
+                    Assert.Equal(4, g.Value);
                 }
                 finally
                 {

@@ -131,6 +131,7 @@ namespace Gauges
                     _meter1.OnDataEvent -= _meter1_OnDataEvent;
                     _meter1.OnStartEvent -= Meter_OnStartEvent;
                     _meter1.OnStopEvent -= Meter_OnStopEvent;
+                    _meter1 = null;
                 }
                 //set the meter and bind to its events
                 if (!string.IsNullOrEmpty(value)) {
@@ -158,6 +159,7 @@ namespace Gauges
                     _meter2.OnDataEvent -= _meter2_OnDataEvent;
                     _meter2.OnStartEvent -= Meter_OnStartEvent;
                     _meter2.OnStopEvent -= Meter_OnStopEvent;
+                    _meter2 = null;
                 }
                 //set the meter and bind to its events
                 if (!string.IsNullOrEmpty(value)) {

@@ -610,7 +610,7 @@ namespace Gauges
         {
             get
             {
-                return (string) this.cboMeter1.SelectedItem;
+                return (string) this.cboMeter1.SelectedValue;
             }
         }
 
@@ -618,7 +618,7 @@ namespace Gauges
         {
             get
             {
-                return (string) this.cboMeter2.SelectedItem;
+                return (string) this.cboMeter2.SelectedValue;
             }
         }
 

@@ -70,8 +70,8 @@ namespace Gauges
 
         private void AddData()
         {
-            // A null table means the chart must be rebuilt. Reset sets it to null, so the next
-            // reading builds a fresh table and series.
+            // A null table means the chart must be rebuilt. It starts null and Reset sets it to
+            // null, so the next reading builds a fresh table and series.
             if (_values == null) Initalize();
 
             DataRow r = _values.NewRow();
@@ -93,7 +93,7 @@ namespace Gauges
             return dt;
         }
 
-        DataTable _values = NewValueData();
+        DataTable _values = null;
 
         private void Initalize()
         {
