@@ -184,9 +184,11 @@ namespace Meters {
             // The temporary meter is never added to the list, and it is disposed so its device
             // reader is released once the single test reading is taken.
             Meter m = new Meter(Model, ComPort, Baud, "");
-            string t = m.Test();
-            m.Dispose();
-            return t;
+            try {
+                return m.Test();
+            } finally {
+                m.Dispose();
+            }
         }
         
     }
