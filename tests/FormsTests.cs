@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonControls;
 using CommonForms;
+using Infragistics.Win.Misc;
 using Gauges;
 using Meters;
 using Triggers;
@@ -107,14 +108,17 @@ namespace MeterMonitor.Tests
                 try
                 {
                     alerts.Show();
-                    var seen = Feed(m, new[] { Reading(5), Reading(1) }, x => alerts.Controls.Find("TriggerAlertPanel", true));
+                    Feed(m, new[] { Reading(5) }, x => 0);
+                    // A trip of an alert already on screen keeps its one tile.
+                    TriggerManager.OnTriggerTrip(null, trigger);
+                    Assert.Single(Find<UltraTilePanel>(alerts, "alertPanel").Tiles);
 
-                    var panel = (TriggerAlertPanel)seen[0].Single();
+                    var panel = (TriggerAlertPanel)alerts.Controls.Find("TriggerAlertPanel", true).Single();
                     Assert.Same(popup, panel.TriggerAlert);
                     Assert.Equal("too high", Find<Label>(panel, "lblName").Text);
                     Assert.Contains("alerting Value is greater than 3", Find<Label>(panel, "lblMessage").Text);
                     Assert.Equal("check it", Find<Label>(panel, "lblCustomMessage").Text);
-                    Assert.Empty(seen[1]);
+                    Assert.Empty(Feed(m, new[] { Reading(1) }, x => alerts.Controls.Find("TriggerAlertPanel", true))[0]);
                     Assert.Contains("too high Trigger Tripped", logged);
                 }
                 finally
@@ -152,6 +156,8 @@ namespace MeterMonitor.Tests
                     Assert.False(log.Visible);
                     FormManager.ShowMeterLog();
                     Assert.True(log.Visible);
+                    FormManager.CloseAll();
+                    Assert.False(log.Visible);
                 }
                 finally
                 {

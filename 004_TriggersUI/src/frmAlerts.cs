@@ -103,7 +103,8 @@ namespace TriggersUI
 				{
 					pnl.Dock = System.Windows.Forms.DockStyle.Fill;
 
-					AddControlToPanel(pnl);
+					if (FindExistingPanel(ta) == null)
+						AddControlToPanel(pnl);
 					pnl.Flash(3);
 				}
 			}

@@ -66,6 +66,7 @@ namespace TriggersUI
 				Trigger.AddCondition(frm.TriggerCondition);
 				BindConditions();
 			}
+			frm.Dispose();
 		}
 
 		private void frmEditTrigger_Load(object sender, EventArgs e)
@@ -136,6 +137,7 @@ namespace TriggersUI
 				Trigger.AddAlert(dlg.TriggerAlert);
 				BindAlerts();
 			}
+			dlg.Dispose();
 		}
 
 		private void btnDelAlert_Click(object sender, EventArgs e)
@@ -154,6 +156,8 @@ namespace TriggersUI
 				errorProvider1.SetError(txtName, "Specify a Name");
 				e.Cancel = true;
 			}
+			else
+				errorProvider1.SetError(txtName, "");
 		}
 
 		private void btnDelCondition_Click(object sender, EventArgs e)
@@ -175,6 +179,7 @@ namespace TriggersUI
 			{
 				BindConditions();
 			}
+			dlg.Dispose();
 		}
 
 		private void lstConditions_DoubleClick(object sender, EventArgs e)
@@ -192,6 +197,7 @@ namespace TriggersUI
 			{
 				BindAlerts();
 			}
+			dlg.Dispose();
 		}
 
 		private void lstAlerts_DoubleClick(object sender, EventArgs e)

@@ -36,8 +36,9 @@ namespace CommonForms
         private void lstLog_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            // Selecting a line copies its text to the clipboard.
-            Clipboard.SetText(lstLog.SelectedItem.ToString());
+            // Selecting a line copies its text to the clipboard; Clear leaves no line selected.
+            if (lstLog.SelectedItem != null)
+                Clipboard.SetText(lstLog.SelectedItem.ToString());
         }
 
         private void btnClear_Click(object sender, EventArgs e)
@@ -85,6 +86,7 @@ namespace CommonForms
 
                     
             }
+            diag.Dispose();
         }
 
 

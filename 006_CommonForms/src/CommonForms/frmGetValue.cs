@@ -101,6 +101,7 @@ namespace CommonForms
                 e.Cancel = true;
                 return;
             }
+            errorProvider1.SetError(txtValue, "");
         }
     }
 }

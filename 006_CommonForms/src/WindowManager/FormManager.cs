@@ -53,18 +53,18 @@ namespace WindowManager
 
         public static void CloseAll()
         {
-            if (_meterLog != null && _meterLog.IsDisposed)
+            if (_meterLog != null && !_meterLog.IsDisposed)
             {
                 _meterLog.Close();
             }
 
-            if (_appLog != null && _appLog.IsDisposed)
+            if (_appLog != null && !_appLog.IsDisposed)
             {
                 _appLog.Close();
             }
             // Unloading is set before Close on each gauge, so it is already true when that gauge's
-            // closing events run.
-            foreach (Form f in Global.Instance.MDIParent.MdiChildren)
+            // closing events run. With no MDI parent, the gauges are among the open forms.
+            foreach (Form f in Global.Instance.MDIParent?.MdiChildren ?? Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (!f.IsDisposed)
                 {
