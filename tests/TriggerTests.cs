@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Meters;
 using Triggers;
 using Utils;
@@ -64,7 +68,7 @@ namespace MeterMonitor.Tests
                     {
                         Condition(m, TriggerCondition.ModeEnum.RISING),
                         Condition(m, TriggerCondition.ModeEnum.FALLING),
-                        Condition(m, TriggerCondition.ModeEnum.DELTA, 3),
+                        Condition(m, TriggerCondition.ModeEnum.DELTA, 2),
                         Condition(m, TriggerCondition.ModeEnum.DELTA, 2, delta: TriggerCondition.DeltaModeEnum.PERCENT),
                         Condition(m, TriggerCondition.ModeEnum.IN_RANGE, min: 2, max: 5),
                         Condition(m, TriggerCondition.ModeEnum.OUT_RANGE, min: 2, max: 5),
@@ -72,12 +76,55 @@ namespace MeterMonitor.Tests
                     var seen = Feed(m, new[] { Reading(2), Reading(5), Reading(1) },
                         x => string.Concat(conditions.Select(c => c.IsTriggered(x).Value ? "1" : "0")));
 
-                    Assert.Equal(new[] { "100011", "100111", "011001" }, seen);
+                    Assert.Equal(new[] { "100010", "101110", "011001" }, seen);
                     Assert.Null(conditions[0].IsTriggered(null));
                 }
             });
         }
-            [Fact]
+        [Fact]
+        public void TriggersAndConditionsChangeWhileReadingsArrive()
+        {
+            using (var line = new StandIn())
+            {
+                var m = new Meter("UT61E", line.Port, 19200, "busy");
+                var errors = new ConcurrentQueue<string>();
+                var readings = 0;
+                m.OnErrorEvent += (s, message) => errors.Enqueue(message);
+                m.OnDataEvent += s => Interlocked.Increment(ref readings);
+                var trigger = new Trigger { Name = "edited", Enabled = true };
+                for (var i = 0; i < 20; i++)
+                    trigger.AddCondition(Condition(m, TriggerCondition.ModeEnum.LESS, 3));
+                MeterManager.Add(m);
+                TriggerManager.Init();
+                TriggerManager.Add(trigger);
+                m.Start();
+                try
+                {
+                    var sender = Task.Run(() => { for (var i = 0; i < 200; i++) line.Send("012345;00080"); });
+                    var end = DateTime.Now.AddSeconds(30);
+                    while (readings < 200 && errors.IsEmpty && DateTime.Now < end)
+                    {
+                        var other = new Trigger { Enabled = true };
+                        var condition = Condition(m, TriggerCondition.ModeEnum.GREATER, 1);
+                        TriggerManager.Add(other);
+                        trigger.AddCondition(condition);
+                        TriggerManager.Delete(other);
+                        trigger.DeleteCondition(condition);
+                    }
+                    sender.Wait();
+                    Assert.Empty(errors);
+                }
+                finally
+                {
+                    m.Stop();
+                    TriggerManager.Delete(trigger);
+                    MeterManager.Delete(m.Key);
+                    m.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void EditAlertWritesTheChosenMode()
         {
             UiThread.Run(() =>

@@ -56,8 +56,8 @@ namespace Triggers
         /// <summary>
         /// Returns copies, so callers can iterate while alerts are added or removed.
         /// </summary>
-        public TriggerAlert[] Alerts { get { return _alerts.ToArray(); } }
-        public TriggerCondition[] Conditions { get { return _conditions.ToArray(); } }
+        public TriggerAlert[] Alerts { get { lock (_alertLock) return _alerts.ToArray(); } }
+        public TriggerCondition[] Conditions { get { lock (_conditionLock) return _conditions.ToArray(); } }
 
         #region Public Interface
         public void AddCondition(TriggerCondition condition)
@@ -119,7 +119,7 @@ namespace Triggers
             var triggered = false;
             // Cleared first, so the message only lists conditions that held on this reading.
             TriggerMessage = string.Empty;
-            foreach (var item in _conditions)
+            foreach (var item in Conditions)
             {
                 var result = item.IsTriggered(m);
                 if (!result.HasValue) continue;

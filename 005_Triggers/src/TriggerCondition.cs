@@ -97,9 +97,8 @@ namespace Triggers
                     result = (newValue <= Max && newValue >= Min);
                     break;
                 case ModeEnum.OUT_RANGE:
-                    // The bounds themselves count as outside, so IN_RANGE and OUT_RANGE both hold
-                    // at exactly Min or Max.
-                    result = (newValue >= Max || newValue <= Min);
+                    // The bounds themselves count as inside, as for IN_RANGE.
+                    result = (newValue > Max || newValue < Min);
                     break;
                 case ModeEnum.RISING:
                     result = newValue > _lastValue;
@@ -123,10 +122,9 @@ namespace Triggers
                     }
                     else if (DeltaMode== DeltaModeEnum.VALUE)
                     {
-                        // Only a drop in magnitude beyond Value trips here. For example, last 10
-                        // and new 4 gives 6, while last 4 and new 10 gives -6 and never trips for
-                        // a positive Value.
-                        result = (Math.Abs(_lastValue) - Math.Abs(newValue)) > Value;
+                        // A change in magnitude beyond Value trips, either way. For example, last
+                        // 10 and new 4, or last 4 and new 10, both give 6.
+                        result = Math.Abs(Math.Abs(_lastValue) - Math.Abs(newValue)) > Value;
                     }
                     break;
             }

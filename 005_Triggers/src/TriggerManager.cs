@@ -34,7 +34,7 @@ namespace Triggers
         {
             get
             {
-                return _triggers.ToArray<Trigger>();
+                lock (_triggerLock) return _triggers.ToArray<Trigger>();
             }
         }
 
@@ -49,7 +49,7 @@ namespace Triggers
             trigger.OnTriggerTripped += new Trigger.TriggerTripped(t_OnTriggerTripped);
             trigger.OnTriggerReset += new Trigger.TriggerReset(t_OnTriggerReset);
             trigger.OnAlertAbort += new Trigger.AlertAbort(t_OnAlertAbort);
-            _triggers.Add(trigger);
+            lock (_triggerLock) _triggers.Add(trigger);
             _Changed = true;
         }
 
@@ -60,7 +60,7 @@ namespace Triggers
             trigger.OnTriggerTripped -= new Trigger.TriggerTripped(t_OnTriggerTripped);
             trigger.OnTriggerReset -= new Trigger.TriggerReset(t_OnTriggerReset);
             trigger.OnAlertAbort -= new Trigger.AlertAbort(t_OnAlertAbort);
-            _triggers.Remove(trigger);
+            lock (_triggerLock) _triggers.Remove(trigger);
             _Changed = true;
         }
 
@@ -69,9 +69,8 @@ namespace Triggers
             if (node == null) return String.Empty;
 
             string output = String.Empty;
-            // Locks the set itself, while Clear locks _triggerLock, so the two do not exclude each
-            // other. Add, Delete and m_OnDataEvent take no lock at all.
-            lock (_triggers)
+            // Takes the same lock as Add, Delete and Clear; readings check a copy of the set.
+            lock (_triggerLock)
             {
                 // Old triggers are dropped without unhooking their events, so they can still raise
                 // trips to this class while no longer listed. _Changed is left as it was.
@@ -145,7 +144,7 @@ namespace Triggers
         static void m_OnDataEvent(object sender)
         {
             Meter m = (Meter)sender;
-            foreach (Trigger t in _triggers)
+            foreach (Trigger t in Triggers)
             {
                 t.CheckTriggers(m);
             }
