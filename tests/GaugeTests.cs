@@ -78,11 +78,12 @@ namespace MeterMonitor.Tests
                 try
                 {
                     g.Show();
+                    var chart = (UltraChart)g.Controls.Find("uc1", true)[0];
                     // A new graph bound to a running meter draws its first reading before any reset.
                     m1.Start();
                     g.Settings = new GaugeSettings { Meter1Key = m1.Key };
                     Feed(m1, new[] { Reading(1) }, x => 0);
-                    Assert.Single(((NumericSeries)((UltraChart)g.Controls.Find("uc1", true)[0]).Series[0]).Points);
+                    Assert.Single(((NumericSeries)chart.Series[0]).Points);
 
                     var fgo = new frmGaugeOptions
                     {
@@ -103,7 +104,6 @@ namespace MeterMonitor.Tests
                     Feed(m2, new[] { Reading(2), Reading(2) }, x => 0);
                     Feed(m1, new[] { Reading(5) }, x => 0);
 
-                    var chart = (UltraChart)g.Controls.Find("uc1", true)[0];
                     var series = (NumericSeries)chart.Series[0];
                     Assert.Equal(new double[] { 3 }, series.Points.Select(p => p.Value));
                     Assert.Equal("V", series.Label);
