@@ -17,8 +17,8 @@ namespace DataReader
 
         private SerialPort _port;
         Thread _listenThread;
-        private UpdateReceived _ev1;
-        private ErrorEvent _ev2;
+        private UpdateReceived _onUpdateReceived;
+        private ErrorEvent _onErrorEvent;
         private bool _inLoop = false;
         private bool _isRunning;
         private string _comPort;
@@ -160,9 +160,9 @@ namespace DataReader
 
         #region Events
         /// <summary>
-        /// Lock-free subscription. The swap only succeeds if _ev1 still holds the delegate read at
-        /// the top; if another thread changed it meanwhile, the loop retries, so no concurrent add
-        /// or remove is lost.
+        /// Lock-free subscription. The swap only succeeds if _onUpdateReceived still holds the
+        /// delegate read at the top; if another thread changed it meanwhile, the loop retries, so no
+        /// concurrent add or remove is lost.
         /// </summary>
         public event UpdateReceived OnUpdateReceived
         {
@@ -172,9 +172,9 @@ namespace DataReader
                 UpdateReceived toCompare;
                 do
                 {
-                    original = this._ev1;
-                    UpdateReceived value2 = (UpdateReceived)System.Delegate.Combine(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<UpdateReceived>(ref this._ev1, value2, original);
+                    original = this._onUpdateReceived;
+                    UpdateReceived updated = (UpdateReceived)Delegate.Combine(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onUpdateReceived, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -184,16 +184,16 @@ namespace DataReader
                 UpdateReceived toCompare;
                 do
                 {
-                    original = this._ev1;
-                    UpdateReceived value2 = (UpdateReceived)System.Delegate.Remove(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<UpdateReceived>(ref this._ev1, value2, original);
+                    original = this._onUpdateReceived;
+                    UpdateReceived updated = (UpdateReceived)Delegate.Remove(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onUpdateReceived, updated, original);
                 }
                 while (toCompare != original);
             }
         }
         
         /// <summary>
-        /// Same retry pattern as OnUpdateReceived, applied to _ev2.
+        /// Same retry pattern as OnUpdateReceived, applied to _onErrorEvent.
         /// </summary>
         public event ErrorEvent OnErrorEvent
         {
@@ -203,9 +203,9 @@ namespace DataReader
                 ErrorEvent toCompare;
                 do
                 {
-                    original = this._ev2;
-                    ErrorEvent value2 = (ErrorEvent)System.Delegate.Combine(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<ErrorEvent>(ref this._ev2, value2, original);
+                    original = this._onErrorEvent;
+                    ErrorEvent updated = (ErrorEvent)Delegate.Combine(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onErrorEvent, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -215,9 +215,9 @@ namespace DataReader
                 ErrorEvent toCompare;
                 do
                 {
-                    original = this._ev2;
-                    ErrorEvent value2 = (ErrorEvent)System.Delegate.Remove(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<ErrorEvent>(ref this._ev2, value2, original);
+                    original = this._onErrorEvent;
+                    ErrorEvent updated = (ErrorEvent)Delegate.Remove(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onErrorEvent, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -293,7 +293,7 @@ namespace DataReader
             try
             {
                 _OpenPort();
-                var lst = DateTime.Now;
+                var start = DateTime.Now;
                 while (true)
                 {
                     Thread.Sleep(100);
@@ -302,7 +302,7 @@ namespace DataReader
                         _ClosePort();
                         return true;
                     }
-                    else if ((DateTime.Now - lst).TotalSeconds >= 4)
+                    else if ((DateTime.Now - start).TotalSeconds >= 4)
                         break;
                 }
             }
@@ -344,8 +344,8 @@ namespace DataReader
             {
                 // Runs on the caller's thread. _isRunning stays false, so the caller can tell the
                 // port did not open.
-                if (_ev2 != null)
-                    _ev2(this, error.Message);
+                if (_onErrorEvent != null)
+                    _onErrorEvent(this, error.Message);
 
                 return;
             }
@@ -378,13 +378,13 @@ namespace DataReader
             catch { }
 
             _isRunning = false;
-            var lst = DateTime.Now;
+            var start = DateTime.Now;
             do
             {
                 Thread.Sleep(10);
                 Thread.Yield();
             }
-            while (_inLoop && (DateTime.Now - lst).TotalSeconds < 2);
+            while (_inLoop && (DateTime.Now - start).TotalSeconds < 2);
             try
             {
                 // Aborts only a listener that is still inside its loop after the 2 s wait.
@@ -424,14 +424,14 @@ namespace DataReader
 
                         // Copied to a local so a handler removed on another thread cannot turn the
                         // field null between the check and the call.
-                        UpdateReceived ev = _ev1;
+                        UpdateReceived ev = _onUpdateReceived;
                         if (ev != null && _isRunning)
                         { ev(this);}
                     }
                 }
                 catch(Exception error)
                 {
-                    ErrorEvent ev2 = _ev2;
+                    ErrorEvent ev2 = _onErrorEvent;
                     if (ev2 != null)
                         ev2(this, error.Message);
                 }
@@ -451,19 +451,18 @@ namespace DataReader
             if (string.IsNullOrEmpty(buf) || buf.Length < 12)
                 return;
 
-            Byte[] Chars = Encoding.Default.GetBytes(buf);
-            byte c7 = Chars[7];
+            byte[] bytes = Encoding.Default.GetBytes(buf);
 
-            IsBatteryWarn = (Chars[7] & (Byte)0x02) > 0;
-            IsRelativeMode = (Chars[8] & (Byte)0x02) > 0;
-            IsHold = (Chars[11] & (Byte)0x02) > 0;
+            IsBatteryWarn = (bytes[7] & 0x02) > 0;
+            IsRelativeMode = (bytes[8] & 0x02) > 0;
+            IsHold = (bytes[11] & 0x02) > 0;
 
             // Parsed with the current culture. Non-numeric digits throw FormatException, which the
             // listener reports.
             Value = double.Parse(buf.Substring(1, 5));
 
             // A sign bit in byte 7 negates the parsed digits.
-            if (Utils.Common.GetBit(c7, 2))
+            if (Utils.Common.GetBit(bytes[7], 2))
                 Value *= -1;
 
             // RawValue is the signed digit count before any range factor or temperature
@@ -472,24 +471,24 @@ namespace DataReader
 
             // If neither bit is set, VoltageType keeps its previous value. Peak below behaves the
             // same way.
-            if ((Chars[10] & (Byte)0x08) != 0)
+            if ((bytes[10] & 0x08) != 0)
                 VoltageType = VoltageTypeEnum.DC;
-            else if ((Chars[10] & (Byte)0x04) != 0)
+            else if ((bytes[10] & 0x04) != 0)
                 VoltageType = VoltageTypeEnum.AC;
 
-            RangeMode = ((Chars[10] & (Byte)0x2) != 0) ? RangeModeEnum.Auto : RangeModeEnum.Manual;
+            RangeMode = ((bytes[10] & 0x2) != 0) ? RangeModeEnum.Auto : RangeModeEnum.Manual;
 
             // Overload in byte 7 takes precedence over the underload bit in byte 9.
-            if ((Chars[7] & (Byte)0x01) != 0)
+            if ((bytes[7] & 0x01) != 0)
                 Level = LevelEnum.OL;
-            else if ((Chars[9] & (Byte)0x08) != 0)
+            else if ((bytes[9] & 0x08) != 0)
                 Level = LevelEnum.UL;
             else
                 Level = LevelEnum.Normal;
 
-            if ((Chars[9] & (Byte)0x04) != 0)
+            if ((bytes[9] & 0x04) != 0)
                 Peak = PeakEnum.Max;
-            else if ((Chars[9] & (Byte)0x02) != 0)
+            else if ((bytes[9] & 0x02) != 0)
                 Peak = PeakEnum.Min;
 
             // Modes without a range table (continuity, 0x39 and temperature) keep a factor of 1.
@@ -497,12 +496,12 @@ namespace DataReader
             // Throws for an unknown mode or range code. The flags decoded above are already
             // updated for this line when that happens. Example: mode 0x3b with range 0x31 and
             // digits "12345" gives 12345 × 1e-3 = 12.345.
-            switch (Chars[6])
+            switch (bytes[6])
             {
                 // Diode uses the same range table, and the same error text, as resistance.
                 case 0x31:
                     Mode = ModeEnum.Diode;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 10 * Math.Pow(10, -3); break;
@@ -524,7 +523,7 @@ namespace DataReader
                     break;
                 case 0x32:
                     Mode = ModeEnum.Frequency;
-                    if (Utils.Common.GetBit(c7, 3))
+                    if (Utils.Common.GetBit(bytes[7], 3))
                     {
                         FreqMode = FreqModeEnum.Duty;
                         System.Diagnostics.Debug.WriteLine("Duty Cycle");
@@ -536,7 +535,7 @@ namespace DataReader
                     }
                     // Unlike resistance, code 0x32 has no entry here and throws. Entries 0x33–0x37
                     // sit one code higher than in the resistance table.
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 10 * Math.Pow(10, -3); break;
@@ -558,7 +557,7 @@ namespace DataReader
                     break;
                 case 0x33:
                     Mode = ModeEnum.Resistance;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 10 * Math.Pow(10, -3); break;
@@ -583,7 +582,7 @@ namespace DataReader
                     break;
                 case 0x36:
                     Mode = ModeEnum.Capacitance;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         // Example: range 0x30 with digits "12345" gives 12345 × 1e-12 = 1.2345e-8.
                         case 0x30:
@@ -608,7 +607,7 @@ namespace DataReader
                     break;
                 case 0x3b:
                     Mode = ModeEnum.Voltage;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 100 * Math.Pow(10, -6); break;
@@ -628,7 +627,7 @@ namespace DataReader
                 // 0x3d, 1e-6 for 0x3f.
                 case 0x30:
                     Mode = ModeEnum.Current;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 1 * Math.Pow(10, -3); break;
@@ -640,7 +639,7 @@ namespace DataReader
                     break;
                 case 0x3d:
                     Mode = ModeEnum.Current;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 10 * Math.Pow(10, -9); break;
@@ -652,7 +651,7 @@ namespace DataReader
                     break;
                 case 0x3f:
                     Mode = ModeEnum.Current;
-                    switch (Chars[0])
+                    switch (bytes[0])
                     {
                         case 0x30:
                             multi = 1 * Math.Pow(10, -6); break;
@@ -668,7 +667,7 @@ namespace DataReader
                 // Mode is not set for this code. The conversion is applied to the raw digits, and
                 // the factor stays 1.
                 case 0x34:
-                    TempMode = (TempModeEnum)(Utils.Common.GetBit(c7, 3) ? TempModeEnum.Celsius : TempModeEnum.Fahrenheit);
+                    TempMode = Utils.Common.GetBit(bytes[7], 3) ? TempModeEnum.Celsius : TempModeEnum.Fahrenheit;
                     
                     if(this.TempMode == TempModeEnum.Fahrenheit)
                         Value = Utils.Common.ConvertCelsiusToFahrenheit(Value);

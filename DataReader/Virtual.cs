@@ -15,8 +15,8 @@ namespace DataReader
 
         private frmVirtual _form;
 
-        private UpdateReceived _ev1;
-        private ErrorEvent _ev2;
+        private UpdateReceived _onUpdateReceived;
+        private ErrorEvent _onErrorEvent;
         Thread _worker;
         /// <summary>
         /// Volatile because these flags are written by the caller and read by the worker thread.
@@ -45,7 +45,7 @@ namespace DataReader
         private double _max;
         private bool _isRandom;
 
-        private readonly Random _trueRandom = new Random();
+        private readonly Random _random = new Random();
 
         #endregion
         #region Public Properties
@@ -185,9 +185,9 @@ namespace DataReader
                 UpdateReceived toCompare;
                 do
                 {
-                    original = this._ev1;
-                    UpdateReceived value2 = (UpdateReceived)System.Delegate.Combine(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<UpdateReceived>(ref this._ev1, value2, original);
+                    original = this._onUpdateReceived;
+                    UpdateReceived updated = (UpdateReceived)Delegate.Combine(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onUpdateReceived, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -197,9 +197,9 @@ namespace DataReader
                 UpdateReceived toCompare;
                 do
                 {
-                    original = this._ev1;
-                    UpdateReceived value2 = (UpdateReceived)System.Delegate.Remove(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<UpdateReceived>(ref this._ev1, value2, original);
+                    original = this._onUpdateReceived;
+                    UpdateReceived updated = (UpdateReceived)Delegate.Remove(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onUpdateReceived, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -213,9 +213,9 @@ namespace DataReader
                 ErrorEvent toCompare;
                 do
                 {
-                    original = this._ev2;
-                    ErrorEvent value2 = (ErrorEvent)System.Delegate.Combine(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<ErrorEvent>(ref this._ev2, value2, original);
+                    original = this._onErrorEvent;
+                    ErrorEvent updated = (ErrorEvent)Delegate.Combine(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onErrorEvent, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -225,9 +225,9 @@ namespace DataReader
                 ErrorEvent toCompare;
                 do
                 {
-                    original = this._ev2;
-                    ErrorEvent value2 = (ErrorEvent)System.Delegate.Remove(original, value);
-                    toCompare = System.Threading.Interlocked.CompareExchange<ErrorEvent>(ref this._ev2, value2, original);
+                    original = this._onErrorEvent;
+                    ErrorEvent updated = (ErrorEvent)Delegate.Remove(original, value);
+                    toCompare = Interlocked.CompareExchange(ref this._onErrorEvent, updated, original);
                 }
                 while (toCompare != original);
             }
@@ -340,14 +340,14 @@ namespace DataReader
                 return;
 
             _isRunning = false;
-            var lst = DateTime.Now;
+            var start = DateTime.Now;
             do
             {
                 Thread.Sleep(10);
                 Thread.Yield();
                 Thread.SpinWait(1);
             }
-            while (_inLoop && (DateTime.Now - lst).TotalSeconds < 2);
+            while (_inLoop && (DateTime.Now - start).TotalSeconds < 2);
 
             try
             {
@@ -384,7 +384,7 @@ namespace DataReader
                     NewValue();
                     Utils.Common.Sleep(500, false);
 
-                    UpdateReceived ev = _ev1;
+                    UpdateReceived ev = _onUpdateReceived;
                     // Checked again after the sleep so that no update follows a Close.
                     if (ev != null && _isRunning)
                     { ev(this); }
@@ -405,7 +405,7 @@ namespace DataReader
         private void NewValue()
         {
             if(IsRandom)
-                Value = Utils.Common.NextDouble(_trueRandom, Min, Max);
+                Value = Utils.Common.NextDouble(_random, Min, Max);
 
             RawValue = Value;
             Multiplier = 1.0;

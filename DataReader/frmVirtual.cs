@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonControls;
-using Infragistics.Win.UltraWinEditors;
 using Utils;
-using UltraCheckEditor = Infragistics.Win.UltraWinEditors.UltraCheckEditor;
-using UltraLabel = Infragistics.Win.Misc.UltraLabel;
-using UltraTrackBar = Infragistics.Win.UltraWinEditors.UltraTrackBar;
 
 namespace DataReader
 {
