@@ -259,8 +259,8 @@ namespace Gauges
         /// </summary>
         protected void UpdateGauge(double? M1Value, double? M2Value)
         {
-            double? dM1Value = M1Value == null ? _lastM1Value : (double)M1Value;
-            double? dM2Value = M2Value == null ? _lastM2Value : (double)M2Value;
+            double? dM1Value = M1Value ?? _lastM1Value;
+            double? dM2Value = M2Value ?? _lastM2Value;
             if (_settings.CombineMeters) {
                 // Both meters must have reported at least once before combining. Until then NO
                 // DATA is shown and Value keeps its prior result.

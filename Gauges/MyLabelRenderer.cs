@@ -10,10 +10,10 @@ namespace Gauges
         {
             // The series label is read as the unit; both casts throw if the chart supplies another
             // type.
-            double num = (double) context["DATA_VALUE"];
+            double value = (double) context["DATA_VALUE"];
             string unit = (string) context["SERIES_LABEL"];
-            string[] textArray1 = new string[] { Common.FormatValueOnly(num, "{0:0.####}"), Common.FormatUnit(num, unit, "") };
-            return string.Format("{0}{1}", textArray1);
+            string[] parts = new string[] { Common.FormatValueOnly(value, "{0:0.####}"), Common.FormatUnit(value, unit, "") };
+            return string.Format("{0}{1}", parts);
         }
     }
 }

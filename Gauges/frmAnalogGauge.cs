@@ -158,8 +158,8 @@ namespace Gauges
             {
                 SetTickValue(Settings.TickFrequency, Settings.MajorTick, Settings.MinorTick);
                 // With no user limit set, that end of the scale falls back to 0.
-                SetMinGaugeValue(Settings.MinValue == null ? 0 : Settings.MinValue.Value.GetMultiplerValue());
-                SetMaxGaugeValue(Settings.MaxValue == null ? 0 : Settings.MaxValue.Value.GetMultiplerValue());
+                SetMinGaugeValue(Settings.MinValue == null ? 0 : Settings.MinValue.Value.GetMultiplierValue());
+                SetMaxGaugeValue(Settings.MaxValue == null ? 0 : Settings.MaxValue.Value.GetMultiplierValue());
             }
 
             //get an appearance reference to the gauge and scale, min and max needles

@@ -42,9 +42,9 @@ namespace Gauges
             if (!double.TryParse(DisplayValue, out num))
                 return;
             AddData();
-            NumericSeries em = this.uc1.Series[0] as NumericSeries;
+            NumericSeries series = this.uc1.Series[0] as NumericSeries;
             // Rebinding after each added row makes the chart show the new point.
-            em.DataBind();
+            series.DataBind();
         }
 
         protected override void GaugeText(string Text)
@@ -72,7 +72,7 @@ namespace Gauges
         {
             // A null table means the chart must be rebuilt. It starts null and Reset sets it to
             // null, so the next reading builds a fresh table and series.
-            if (_values == null) Initalize();
+            if (_values == null) Initialize();
 
             DataRow r = _values.NewRow();
             // Idx is a 1-based running count: the first row gets 1, and with three rows already
@@ -95,7 +95,7 @@ namespace Gauges
 
         DataTable _values = null;
 
-        private void Initalize()
+        private void Initialize()
         {
             _values = NewValueData();
 

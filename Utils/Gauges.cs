@@ -6,7 +6,7 @@ namespace Utils.Gauges
         /// The value scaled as Common.FormatValueOnly scales it, so a range typed in base units
         /// meets the gauge's scaled readings.
         /// </summary>
-        public static double GetMultiplerValue(this double value)
+        public static double GetMultiplierValue(this double value)
         {
             return value * Common.GetMultiplier(value);
         }
