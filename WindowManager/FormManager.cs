@@ -91,13 +91,13 @@ namespace WindowManager
             // Load.
             if (_meterLog != null && !_meterLog.IsDisposed && _meterLog.Visible)
             {
-                XmlElement el2 = doc.CreateElement("MeterLog");
-                el2.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Left", _meterLog.Left.ToString()));
-                el2.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Top", _meterLog.Top.ToString()));
-                el2.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Width", _meterLog.Width.ToString()));
-                el2.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Height", _meterLog.Height.ToString()));
-                el2.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "WindowState", _meterLog.WindowState.ToString()));
-                el.AppendChild(el2);
+                XmlElement meterLogEl = doc.CreateElement("MeterLog");
+                meterLogEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Left", _meterLog.Left.ToString()));
+                meterLogEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Top", _meterLog.Top.ToString()));
+                meterLogEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Width", _meterLog.Width.ToString()));
+                meterLogEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Height", _meterLog.Height.ToString()));
+                meterLogEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "WindowState", _meterLog.WindowState.ToString()));
+                el.AppendChild(meterLogEl);
             }
             
             // Virtual meter and gauge entries come from the open MDI children, in MdiChildren
@@ -130,28 +130,28 @@ namespace WindowManager
                     else if (f is Gauge)
                     {
                         Gauge g = f as Gauge;
-                        XmlElement vmel = doc.CreateElement("Gauge");
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Type", g.Type.ToString()));                        
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "AutoRange", g.Settings.AutoRange.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "CombineFunction", g.Settings.CombineFunction.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "CombineMeters", g.Settings.CombineMeters.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MajorTick", g.Settings.MajorTick.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MaxValue", g.Settings.MaxValue.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter1Key", g.Settings.Meter1Key));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter1ValueType", g.Settings.Meter1ValueType.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter2Key", g.Settings.Meter2Key));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter2ValueType", g.Settings.Meter2ValueType.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MinValue", g.Settings.MinValue.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MinorTick", g.Settings.MinorTick.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "ShowMax", g.Settings.ShowMax.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "ShowMin", g.Settings.ShowMin.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Symbol", g.Settings.Symbol));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "TickFrequency", g.Settings.TickFrequency.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Top", g.Top.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Left", g.Left.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Height", g.Height.ToString()));
-                        vmel.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Width", g.Width.ToString()));
-                        el.AppendChild(vmel);
+                        XmlElement gaugeEl = doc.CreateElement("Gauge");
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Type", g.Type.ToString()));                        
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "AutoRange", g.Settings.AutoRange.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "CombineFunction", g.Settings.CombineFunction.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "CombineMeters", g.Settings.CombineMeters.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MajorTick", g.Settings.MajorTick.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MaxValue", g.Settings.MaxValue.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter1Key", g.Settings.Meter1Key));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter1ValueType", g.Settings.Meter1ValueType.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter2Key", g.Settings.Meter2Key));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Meter2ValueType", g.Settings.Meter2ValueType.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MinValue", g.Settings.MinValue.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "MinorTick", g.Settings.MinorTick.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "ShowMax", g.Settings.ShowMax.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "ShowMin", g.Settings.ShowMin.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Symbol", g.Settings.Symbol));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "TickFrequency", g.Settings.TickFrequency.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Top", g.Top.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Left", g.Left.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Height", g.Height.ToString()));
+                        gaugeEl.Attributes.Append(Utils.XmlUtils.CreateAttribute(doc, "Width", g.Width.ToString()));
+                        el.AppendChild(gaugeEl);
                     }
                 }
             }
@@ -195,11 +195,10 @@ namespace WindowManager
                     // Entries with a missing or empty Key are ignored.
                     if (!string.IsNullOrEmpty(key))
                     {
-                        frmVirtual vm =null;               
-                         // Only an already open virtual meter with the same key is updated. An
-                         // entry with no matching window is dropped, and no window is created for
-                         // it.
-                         vm = (frmVirtual)
+                        // Only an already open virtual meter with the same key is updated. An
+                        // entry with no matching window is dropped, and no window is created for
+                        // it.
+                        frmVirtual vm = (frmVirtual)
                         Global.Instance.MDIParent.MdiChildren.FirstOrDefault(a => 
                             a is frmVirtual && ((frmVirtual)a).VirtualMeter.Key == key);
                         if (vm != null)
