@@ -176,9 +176,8 @@ namespace Meters {
         /// <summary>
         /// Returns whether this key has already been used
         /// </summary>
-        public static bool HasName(string Name) {
-            // Meters are indexed by key, so this checks the key and not the display name.
-            return _meters.ContainsKey(Name);
+        public static bool HasKey(string Key) {
+            return _meters.ContainsKey(Key);
         }
         public static string Test(string Model, string ComPort, int Baud) {
             // The temporary meter is never added to the list, and it is disposed so its device

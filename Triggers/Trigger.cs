@@ -181,7 +181,7 @@ namespace Triggers
                 }
             }
 
-            // Load the alets
+            // Load the alerts
             var alerts = trigger.SelectNodes("Alerts/Alert");
             if (alerts != null && alerts.Count > 0)
             {
@@ -323,10 +323,10 @@ namespace Triggers
         private void UpdateMeterKeys()
         {
             _MeterKeys.Clear();
-            foreach (var trigger in Conditions)
+            foreach (var condition in Conditions)
             {
-                if (!_MeterKeys.Contains(trigger.MeterKey))
-                    _MeterKeys.Add(trigger.MeterKey);
+                if (!_MeterKeys.Contains(condition.MeterKey))
+                    _MeterKeys.Add(condition.MeterKey);
             }
         }
 

@@ -100,14 +100,14 @@ namespace Triggers
         public static System.Xml.XmlElement Save()
         {
             System.Xml.XmlDocument dom = new System.Xml.XmlDocument();
-            System.Xml.XmlElement temp = dom.CreateElement("Triggers");
+            System.Xml.XmlElement root = dom.CreateElement("Triggers");
             foreach (Trigger t in _triggers)
             {
                 // Each trigger builds its element in its own document, so it is imported before
                 // appending.
-                temp.AppendChild(dom.ImportNode(t.Save(), true));
+                root.AppendChild(dom.ImportNode(t.Save(), true));
             }
-            return temp;
+            return root;
         }
 
         public static void Init()

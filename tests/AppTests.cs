@@ -83,7 +83,7 @@ namespace MeterMonitor.Tests
                         dlg.Trigger.AddCondition(new TriggerCondition { MeterKey = meter.Key, Mode = TriggerCondition.ModeEnum.GREATER, Value = 3 });
                         dlg.Trigger.AddAlert(new TriggerAlert { Mode = TriggerAlert.ModeEnum.LOG });
                         Find<TextBox>(dlg, "txtName").Text = "T1";
-                        Find<Button>(dlg, "bntAccept").PerformClick();
+                        Find<Button>(dlg, "btnAccept").PerformClick();
                     });
                     main.addTriggerToolStripMenuItem.PerformClick();
 
