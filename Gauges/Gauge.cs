@@ -134,8 +134,8 @@ namespace Gauges
                     _meter1 = null;
                 }
                 //set the meter and bind to its events
-                if (!string.IsNullOrEmpty(value)) {
-                    _meter1 = Meters.MeterManager.Get(value);
+                _meter1 = Meters.MeterManager.Get(value);
+                if (_meter1 != null) {
                     _meter1.OnDataEvent += _meter1_OnDataEvent;
                     _meter1.OnStartEvent += Meter_OnStartEvent;
                     _meter1.OnStopEvent += Meter_OnStopEvent;
@@ -162,8 +162,8 @@ namespace Gauges
                     _meter2 = null;
                 }
                 //set the meter and bind to its events
-                if (!string.IsNullOrEmpty(value)) {
-                    _meter2 = Meters.MeterManager.Get(value);
+                _meter2 = Meters.MeterManager.Get(value);
+                if (_meter2 != null) {
                     _meter2.OnDataEvent += _meter2_OnDataEvent;
                     _meter2.OnStartEvent += Meter_OnStartEvent;
                     _meter2.OnStopEvent += Meter_OnStopEvent;

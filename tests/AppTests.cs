@@ -111,6 +111,17 @@ namespace MeterMonitor.Tests
                     Assert.Equal(VoltageTypeEnum.DC, vm2.VirtualMeter.VoltageType);
                     Assert.Equal(new[] { 1.0, 5.0 }, new[] { vm2.VirtualMeter.Min, vm2.VirtualMeter.Max });
                     Assert.False(MeterManager.Changed || TriggerManager.Changed);
+
+                    // The gauge of a deleted meter is saved with its key; the file still opens, the
+                    // gauge unbound and the trigger as saved.
+                    MeterManager.Delete(loaded.Key);
+                    loaded.Dispose();
+                    main2.SaveSettings(path);
+                    main2.OpenSettings(path);
+                    Assert.Empty(MeterManager.List());
+                    var unbound = main2.MdiChildren.OfType<Gauge>().Single();
+                    Assert.Equal(new[] { meter.Key, "" }, new[] { unbound.Settings.Meter1Key, unbound.Meter1Key });
+                    Assert.Equal(meter.Key, TriggerManager.Triggers.Single().Conditions.Single().MeterKey);
                 }
                 finally
                 {
